@@ -1,0 +1,191 @@
+using System;
+using System.IO;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using System.ComponentModel;
+using AssemblyLoader;
+using QC0it4ZpwnN6nHPp4S;
+using no1MOYLdLHpYdDjtUK;
+using ExamFSFR.My;
+using ExamFSFR.My.Enum;
+using ExamFSFR.Schema;
+
+namespace ExamFSFR
+{
+    public class Theme : Form
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void Dispose(bool disposing)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void InitializeComponent()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Theme(dsTest ds)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private bool IsDataValid()
+        {
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void Theme_Load(object sender, EventArgs e)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void DataGridView_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
+        {
+        }
+
+        private IContainer components;
+
+        private DataGridView dataGridView;
+
+        private BindingSource bindingSource;
+
+        private dsTest dsTest;
+
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn1;
+
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn2;
+
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn3;
+
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn4;
+
+        private dsTest testData;
+
+        private bool presents;
+    }
+}
+
+namespace Startup
+{
+    internal static class Launcher
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        [STAThread]
+        private static void Main(string[] args)
+        {
+            if (!ResourceLookup.pUrlhhbls(872))
+            {
+                return;
+            }
+            // The embedded-assembly loader is initialised before any other type from the app's
+            // libraries is touched, so the calls below can resolve.
+            EmbeddedAssemblyLoader.EnsureInitialized();
+            // Visual styles and text rendering must be set before the first form is created, or
+            // the call throws.
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            SetupHelper.lC3ExiFVur2C1();
+            ExamFSFR.StatMain.SetInfo();
+            // A non-empty setup message ends start-up after it is shown, so no window opens in
+            // that case.
+            if (!string.IsNullOrEmpty(ExamFSFR.StatMain._system_info._message))
+            {
+                MessageBox.Show(ExamFSFR.StatMain._system_info._message, ResourceLookup.I2q97cP0C(83652), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
+            // Demo mode runs only the trial screen, then synchronises the system info once it
+            // closes.
+            if (ExamFSFR.StatMain._system_info._status == StatusTrenajer.Demo)
+            {
+                Application.Run(new ExamFSFR.Trial());
+                ExamFSFR.StatMain._system_info.Synchronization(true);
+                return;
+            }
+            // Trial status goes on to the welcome screen only when the trial result is OK.
+            if (ExamFSFR.StatMain._system_info._status == StatusTrenajer.Trial && ExamFSFR.StatMain._trial_result != DialogResult.OK)
+            {
+                return;
+            }
+            Application.Run(new ExamFSFR.Wellcome());
+            // Builds the user data path as LocalApplicationData, separator, the local settings
+            // folder name, separator, then the file name.
+            object[] pathParts = new object[5];
+            pathParts[0] = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+            pathParts[1] = Path.DirectorySeparatorChar;
+            pathParts[2] = ExamFSFR.StatMain.FolderLocalSettingName;
+            pathParts[3] = Path.DirectorySeparatorChar;
+            pathParts[4] = ResourceLookup.I2q97cP0C(83698);
+            ExamFSFR.StatMain._user_data = new UserData(string.Concat(pathParts));
+            // If loading the user data set the error flag, the main window is never opened.
+            if (ExamFSFR.StatMain.IsError_LoadData)
+            {
+                return;
+            }
+            Application.Run(new ExamFSFR.General());
+            // Synchronisation is skipped when a restart was requested.
+            if (!ExamFSFR.StatMain._system_info._is_restart)
+            {
+                ExamFSFR.StatMain._system_info.Synchronization(true);
+            }
+        }
+    }
+}
+
+namespace ExamFSFR.My
+{
+    /// <summary>
+    /// Base for a test session; each derived test supplies the navigation, answer and lifecycle
+    /// steps.
+    /// </summary>
+    public abstract class Testing
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Testing(TestData data)
+        {
+        }
+
+        public abstract void New();
+
+        public abstract void Start();
+
+        public abstract void Pause();
+
+        public abstract void Finish();
+
+        public abstract void Next();
+
+        public abstract void Prior();
+
+        public abstract void SetAnswer();
+
+        private TestData data;
+    }
+}
+
+namespace Tracking
+{
+    /// <summary>
+    /// Timer and lifecycle flags for one test session; the seconds are counted from the start time.
+    /// </summary>
+    internal class SessionState
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public SessionState()
+        {
+        }
+
+        private bool isRunning;
+
+        private int seconds;
+
+        private DateTime startTime;
+
+        private bool isPaused;
+
+        private bool isExpired;
+
+        private bool isComplete;
+    }
+}
