@@ -144,6 +144,7 @@ namespace ExamFSFR.My
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Testing(TestData data)
         {
+            this.data = data;
         }
 
         public abstract void New();
