@@ -106,6 +106,12 @@ namespace ExamFSFR
 
         private void InitializeComponent()
         {
+            buttonThemes = new Button();
+            buttonThemes.Text = "Themes";
+            buttonThemes.Click += (sender, e) => new Theme(StatMain._user_data.dsTest).ShowDialog();
+            Controls.Add(buttonThemes);
         }
+
+        private Button buttonThemes;
     }
 }

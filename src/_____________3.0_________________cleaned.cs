@@ -17,16 +17,42 @@ namespace ExamFSFR
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
+            components = new Container();
+            dataGridView = new DataGridView();
+            bindingSource = new BindingSource(components);
+            dsTest = new dsTest();
+            dataGridViewTextBoxColumn1 = new DataGridViewTextBoxColumn { DataPropertyName = "Number", HeaderText = "Number" };
+            dataGridViewTextBoxColumn2 = new DataGridViewTextBoxColumn { DataPropertyName = "Name", HeaderText = "Name" };
+            dataGridViewTextBoxColumn3 = new DataGridViewTextBoxColumn { DataPropertyName = "Questions", HeaderText = "Questions" };
+            dataGridViewTextBoxColumn4 = new DataGridViewTextBoxColumn { DataPropertyName = "Errors", HeaderText = "Errors" };
+            dataGridView.AllowUserToAddRows = false;
+            dataGridView.AutoGenerateColumns = false;
+            dataGridView.Columns.AddRange(dataGridViewTextBoxColumn1, dataGridViewTextBoxColumn2, dataGridViewTextBoxColumn3, dataGridViewTextBoxColumn4);
+            dataGridView.DataSource = bindingSource;
+            dataGridView.Dock = DockStyle.Fill;
+            dataGridView.RowPrePaint += new DataGridViewRowPrePaintEventHandler(DataGridView_RowPrePaint);
+            bindingSource.DataMember = "Theme";
+            bindingSource.DataSource = dsTest;
+            Controls.Add(dataGridView);
+            ClientSize = new System.Drawing.Size(460, 200);
+            Load += new EventHandler(Theme_Load);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Theme(dsTest ds)
         {
+            InitializeComponent();
+            testData = ds;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -38,11 +64,16 @@ namespace ExamFSFR
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Theme_Load(object sender, EventArgs e)
         {
+            dsTest.Merge(testData);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void DataGridView_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
         {
+            if (dataGridView[3, e.RowIndex].Value as int? > 0)
+            {
+                dataGridView.Rows[e.RowIndex].DefaultCellStyle.BackColor = System.Drawing.Color.Red;
+            }
         }
 
         private IContainer components;

@@ -1,8 +1,10 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using ExamFSFR;
 using ExamFSFR.My;
+using ExamFSFR.Schema;
 using Xunit;
 
 public class Tests
@@ -39,5 +41,21 @@ public class Tests
     public void UnreadableStateGivesMessage()
     {
         Assert.NotNull(new SystemInfo(Path.GetDirectoryName(NewInfo("?")))._message);
+    }
+
+    [Fact]
+    public void ThemeWithErrorsIsPaintedRed()
+    {
+        dsTest ds = new dsTest();
+        ds.Tables[0].Rows.Add(1, "Shares", 10, 0);
+        ds.Tables[0].Rows.Add(2, "Bonds", 10, 2);
+        Theme theme = new Theme(ds);
+        theme.Show();
+        Application.DoEvents();
+        DataGridView grid = (DataGridView)theme.Controls[0];
+        Assert.Equal(2, grid.Rows.Count);
+        Assert.Equal(Color.Empty, grid.Rows[0].DefaultCellStyle.BackColor);
+        Assert.Equal(Color.Red, grid.Rows[1].DefaultCellStyle.BackColor);
+        theme.Close();
     }
 }
