@@ -142,13 +142,7 @@ namespace Startup
             Application.Run(new ExamFSFR.Wellcome());
             // Builds the user data path as LocalApplicationData, separator, the local settings
             // folder name, separator, then the file name.
-            object[] pathParts = new object[5];
-            pathParts[0] = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
-            pathParts[1] = Path.DirectorySeparatorChar;
-            pathParts[2] = ExamFSFR.StatMain.FolderLocalSettingName;
-            pathParts[3] = Path.DirectorySeparatorChar;
-            pathParts[4] = ResourceLookup.I2q97cP0C(83698);
-            ExamFSFR.StatMain._user_data = new UserData(string.Concat(pathParts));
+            ExamFSFR.StatMain._user_data = new UserData(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + Path.DirectorySeparatorChar + ExamFSFR.StatMain.FolderLocalSettingName + Path.DirectorySeparatorChar + ResourceLookup.I2q97cP0C(83698));
             // If loading the user data set the error flag, the main window is never opened.
             if (ExamFSFR.StatMain.IsError_LoadData)
             {
