@@ -31,13 +31,13 @@ namespace ExamFSFR
             dataGridView = new DataGridView();
             bindingSource = new BindingSource(components);
             dsTest = new dsTest();
-            dataGridViewTextBoxColumn1 = new DataGridViewTextBoxColumn { DataPropertyName = "Number", HeaderText = "Number" };
-            dataGridViewTextBoxColumn2 = new DataGridViewTextBoxColumn { DataPropertyName = "Name", HeaderText = "Name" };
-            dataGridViewTextBoxColumn3 = new DataGridViewTextBoxColumn { DataPropertyName = "Questions", HeaderText = "Questions" };
-            dataGridViewTextBoxColumn4 = new DataGridViewTextBoxColumn { DataPropertyName = "Errors", HeaderText = "Errors" };
+            numberDataGridViewTextBoxColumn = new DataGridViewTextBoxColumn { DataPropertyName = "Number", HeaderText = "Number" };
+            nameDataGridViewTextBoxColumn = new DataGridViewTextBoxColumn { DataPropertyName = "Name", HeaderText = "Name" };
+            questionsDataGridViewTextBoxColumn = new DataGridViewTextBoxColumn { DataPropertyName = "Questions", HeaderText = "Questions" };
+            errorsDataGridViewTextBoxColumn = new DataGridViewTextBoxColumn { DataPropertyName = "Errors", HeaderText = "Errors" };
             dataGridView.AllowUserToAddRows = false;
             dataGridView.AutoGenerateColumns = false;
-            dataGridView.Columns.AddRange(dataGridViewTextBoxColumn1, dataGridViewTextBoxColumn2, dataGridViewTextBoxColumn3, dataGridViewTextBoxColumn4);
+            dataGridView.Columns.AddRange(numberDataGridViewTextBoxColumn, nameDataGridViewTextBoxColumn, questionsDataGridViewTextBoxColumn, errorsDataGridViewTextBoxColumn);
             dataGridView.DataSource = bindingSource;
             dataGridView.Dock = DockStyle.Fill;
             dataGridView.RowPrePaint += new DataGridViewRowPrePaintEventHandler(DataGridView_RowPrePaint);
@@ -70,7 +70,7 @@ namespace ExamFSFR
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void DataGridView_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
         {
-            if (dataGridView[3, e.RowIndex].Value as int? > 0)
+            if (dataGridView[errorsDataGridViewTextBoxColumn.Index, e.RowIndex].Value as int? > 0)
             {
                 dataGridView.Rows[e.RowIndex].DefaultCellStyle.BackColor = System.Drawing.Color.Red;
             }
@@ -84,13 +84,13 @@ namespace ExamFSFR
 
         private dsTest dsTest;
 
-        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn1;
+        private DataGridViewTextBoxColumn numberDataGridViewTextBoxColumn;
 
-        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn2;
+        private DataGridViewTextBoxColumn nameDataGridViewTextBoxColumn;
 
-        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn3;
+        private DataGridViewTextBoxColumn questionsDataGridViewTextBoxColumn;
 
-        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn4;
+        private DataGridViewTextBoxColumn errorsDataGridViewTextBoxColumn;
 
         private dsTest testData;
 
